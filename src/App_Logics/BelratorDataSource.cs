@@ -17,8 +17,10 @@ namespace Belrator.App_Logics
         private List<Contact> _Contacts;
 
         /// <summary>
-        /// Reassigned from the current session on every DataSet read.
+        /// Reassigned from the current session on every DataSet read; one per thread, so that
+        /// requests of other visitors running at the same time do not overwrite it.
         /// </summary>
+        [System.ThreadStatic]
         private static DataSet _dataSet;
 
         /// <summary>
