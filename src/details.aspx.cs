@@ -5,6 +5,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
+using Belrator.App_Logics;
 
 namespace Belrator
 {
@@ -16,6 +17,15 @@ namespace Belrator
         protected void Page_Load(object sender, EventArgs e)
         {
 
+        }
+
+        /// <summary>
+        /// Mono hands a null single result to FormView1 as one null row; cancelling the select
+        /// for an unknown UserId makes FormView1 show its empty-data text instead.
+        /// </summary>
+        protected void ObjectDataSource1_Selecting(object sender, ObjectDataSourceSelectingEventArgs e)
+        {
+            e.Cancel = new UserDAO().GetByUserId(Convert.ToInt32(e.InputParameters["_UserId"])) == null;
         }
     }
 }
