@@ -33,7 +33,7 @@ public sealed class Browser
         form["__EVENTTARGET"] = target;
         form["__EVENTARGUMENT"] = argument;
         foreach (var field in fields ?? new())
-            form["ctl00$MainContent$FormView1$" + field.Key] = field.Value;
+            form[field.Key] = field.Value;
         return html = Read(client.PostAsync(url, new FormUrlEncodedContent(form)).Result);
     }
 

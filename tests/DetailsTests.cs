@@ -20,7 +20,7 @@ public class DetailsTests
         var visitor = new Browser();
         visitor.Get("details.aspx?UserId=2");
         visitor.PostBack(Form + "EditButton");
-        var page = visitor.PostBack(Form + "UpdateButton", "", new() { ["FirstName"] = "Marianne" });
+        var page = visitor.PostBack(Form + "UpdateButton", "", new() { [Form + "FirstName"] = "Marianne" });
         Assert.Contains("Marianne", page);
         Assert.Contains("mjones@example.com", page);
         var list = visitor.Get("default.aspx");
@@ -37,8 +37,8 @@ public class DetailsTests
         visitor.PostBack(Form + "NewButton");
         visitor.PostBack(Form + "InsertButton", "", new()
         {
-            ["UserId"] = "7", ["UserName"] = "kwhite", ["FirstName"] = "Kate",
-            ["LastName"] = "White", ["Email"] = "kwhite@example.com",
+            [Form + "UserId"] = "7", [Form + "UserName"] = "kwhite", [Form + "FirstName"] = "Kate",
+            [Form + "LastName"] = "White", [Form + "Email"] = "kwhite@example.com",
         });
         Assert.Contains("kwhite", visitor.Get("default.aspx"));
         Assert.Contains("kwhite@example.com", visitor.Get("details.aspx?UserId=7"));
