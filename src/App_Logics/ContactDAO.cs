@@ -36,7 +36,9 @@ namespace Belrator.App_Logics
         public void DeleteContact(Contact delContact)
         {
             BelratorDataSource belrator = new BelratorDataSource();
-            belrator.DeleteContact(delContact);
+            // ObjectDataSource builds a new Contact from the bound values, and Remove only matches the
+            // session instance, so that instance is looked up by id.
+            belrator.DeleteContact(GetByContactId(delContact.ContactId));
         }
 
         // ContactId

@@ -36,7 +36,9 @@ namespace Belrator.App_Logics
         public void DeleteUser(User delUser)
         {
             BelratorDataSource belrator = new BelratorDataSource();
-            belrator.DeleteUser(delUser);
+            // ObjectDataSource builds a new User from the bound values, and Remove only matches the
+            // session instance, so that instance is looked up by id.
+            belrator.DeleteUser(GetByUserId(delUser.UserId));
         }
 
         // UserId
