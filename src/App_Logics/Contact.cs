@@ -95,7 +95,7 @@ namespace Belrator.App_Logics
                 Contact tempContact = new Contact();
                 // DBNull becomes 0 for ids and null for strings. The unboxing casts need Int32 and
                 // string columns, or they throw InvalidCastException.
-                tempContact.ContactId = returnData["ContactId"] == DBNull.Value ? 0 : (int)returnData["ContactId"];
+                tempContact.ContactId = returnData["ContactId"] == DBNull.Value ? ContactIdMinValue : (int)returnData["ContactId"];
                 tempContact.Address1 = returnData["Address1"] == DBNull.Value ? null : (string)returnData["Address1"];
                 tempContact.Address2 = returnData["Address2"] == DBNull.Value ? null : (string)returnData["Address2"];
                 tempContact.City = returnData["City"] == DBNull.Value ? null : (string)returnData["City"];
@@ -103,7 +103,7 @@ namespace Belrator.App_Logics
                 tempContact.Zip = returnData["Zip"] == DBNull.Value ? null : (string)returnData["Zip"];
                 tempContact.Country = returnData["Country"] == DBNull.Value ? null : (string)returnData["Country"];
                 // A null UserId becomes 0, so the contact matches no user unless one has id 0.
-                tempContact.UserId = returnData["UserId"] == DBNull.Value ? 0 : (int)returnData["UserId"];
+                tempContact.UserId = returnData["UserId"] == DBNull.Value ? User.UserIdMinValue : (int)returnData["UserId"];
 
                 retVal.Add(tempContact);
             }

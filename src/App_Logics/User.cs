@@ -120,7 +120,7 @@ namespace Belrator.App_Logics
                 User tempUser = new User();
                 // DBNull becomes 0 for the id and null for strings. The unboxing casts need Int32
                 // and string columns; any other column type throws InvalidCastException.
-                tempUser.UserId = returnData["UserId"] == DBNull.Value ? 0 : (int)returnData["UserId"];
+                tempUser.UserId = returnData["UserId"] == DBNull.Value ? UserIdMinValue : (int)returnData["UserId"];
                 tempUser.UserName = returnData["UserName"] == DBNull.Value ? null : (string)returnData["UserName"];
                 tempUser.FirstName = returnData["FirstName"] == DBNull.Value ? null : (string)returnData["FirstName"];
                 tempUser.LastName = returnData["LastName"] == DBNull.Value ? null : (string)returnData["LastName"];
