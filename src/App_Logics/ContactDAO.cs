@@ -157,19 +157,19 @@ namespace Belrator.App_Logics
         {
             // Edits the session instance in place, so nothing has to be stored again. Only the
             // first contact with this id changes; an unknown id does nothing.
-            Contact removeContact = this.GetAllContacts().FirstOrDefault(obj => obj.ContactId == updatedContact.ContactId);
+            Contact existingContact = this.GetAllContacts().FirstOrDefault(obj => obj.ContactId == updatedContact.ContactId);
 
-            if (removeContact != null)
+            if (existingContact != null)
             {
-                removeContact.ContactId = updatedContact.ContactId;
-                removeContact.Address1 = updatedContact.Address1;
-                removeContact.Address2 = updatedContact.Address2;
-                removeContact.City = updatedContact.City;
-                removeContact.State = updatedContact.State;
-                removeContact.Zip = updatedContact.Zip;
-                removeContact.Country = updatedContact.Country;
+                existingContact.ContactId = updatedContact.ContactId;
+                existingContact.Address1 = updatedContact.Address1;
+                existingContact.Address2 = updatedContact.Address2;
+                existingContact.City = updatedContact.City;
+                existingContact.State = updatedContact.State;
+                existingContact.Zip = updatedContact.Zip;
+                existingContact.Country = updatedContact.Country;
                 // Changing UserId moves the contact to another user in GetByUserId results.
-                removeContact.UserId = updatedContact.UserId;
+                existingContact.UserId = updatedContact.UserId;
             }
         }
 

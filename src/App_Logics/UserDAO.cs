@@ -147,17 +147,17 @@ namespace Belrator.App_Logics
         {
             // Edits the session instance in place, so nothing has to be stored again. Only the
             // first user with this id changes; an unknown id does nothing.
-            User removeUser = this.GetAllUsers().FirstOrDefault(obj => obj.UserId == updatedUser.UserId);
+            User existingUser = this.GetAllUsers().FirstOrDefault(obj => obj.UserId == updatedUser.UserId);
 
-            if (removeUser != null)
+            if (existingUser != null)
             {
-                removeUser.UserId = updatedUser.UserId;
-                removeUser.UserName = updatedUser.UserName;
-                removeUser.FirstName = updatedUser.FirstName;
-                removeUser.LastName = updatedUser.LastName;
-                removeUser.MiddleName = updatedUser.MiddleName;
-                removeUser.Email = updatedUser.Email;
-                removeUser.Password = updatedUser.Password;
+                existingUser.UserId = updatedUser.UserId;
+                existingUser.UserName = updatedUser.UserName;
+                existingUser.FirstName = updatedUser.FirstName;
+                existingUser.LastName = updatedUser.LastName;
+                existingUser.MiddleName = updatedUser.MiddleName;
+                existingUser.Email = updatedUser.Email;
+                existingUser.Password = updatedUser.Password;
             }
         }
 
