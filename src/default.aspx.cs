@@ -37,10 +37,9 @@ namespace Belrator
         /// <param name="e"></param>
         protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
         {
-            int rowIndex = e.RowIndex;
             // DataKeys holds the key field set on GridView1 for each row, so the id comes from the
             // row that raised the event.
-            int deletedPK = Convert.ToInt32(GridView1.DataKeys[rowIndex].Value);
+            int deletedPK = Convert.ToInt32(GridView1.DataKeys[e.RowIndex].Value);
             // Parameter default values are strings; setting DbType to Int32 makes the data source
             // convert the value back to an int before the call.
             ObjectDataSource1.DeleteParameters["_UserId"].DefaultValue = deletedPK.ToString();
