@@ -134,11 +134,11 @@ namespace Belrator.App_Logics
                     _dataSet = new DataSet();
 
                     // Read the schema for both tables
-                    _dataSet.ReadXmlSchema(HttpContext.Current.Server.MapPath("~/" + "App_Logics/XML-XSD/data.xsd"));
-                    System.IO.DirectoryInfo d = new System.IO.DirectoryInfo(HttpContext.Current.Server.MapPath(SiteSettings._SAMPLE_XML_LOCATION));
+                    _dataSet.ReadXmlSchema(HttpContext.Current.Server.MapPath("~/App_Logics/XML-XSD/data.xsd"));
+                    System.IO.DirectoryInfo xmlFolder = new System.IO.DirectoryInfo(HttpContext.Current.Server.MapPath(SiteSettings._SAMPLE_XML_LOCATION));
                     // Every file in the folder is read as XML whatever its extension; a file that
                     // is not valid XML makes ReadXml throw.
-                    System.IO.FileInfo[] Files = d.GetFiles(); //Getting  files
+                    System.IO.FileInfo[] Files = xmlFolder.GetFiles(); //Getting  files
                     foreach (System.IO.FileInfo file in Files)
                     {
                         // Rows from all files are added to the same User and Contact tables.
